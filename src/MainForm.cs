@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CompanyName1.ProgramName1.Objects;
-using Aga.Controls.Tree;
 using CompanyName1.ProgramName1.Objects.Forms;
 using Objects = CompanyName1.ProgramName1.Objects;
 using DataStructures = CompanyName1.ProgramName1.Objects.DataStructures;
@@ -49,6 +48,23 @@ namespace ProgramName1GUI
             {
                 MessageBox.Show(e.Message);
                 Close();
+            }
+        }
+        /// <summary>The name the tray icon shows and the run type, in Trial with the days left.</summary>
+        private void SetTitle()
+        {
+            Text = TrayIcon.Text + " - ";
+            switch (RunTypeManager.GetCurrentRunType())
+            {
+                case Objects.DataStructures.Enums.RunTypes.Trial:
+                    Text += "Trial (" + Math.Max(0, RunTypeManager.GetTrialDaysLeft()) + " days left)";
+                    break;
+                case Objects.DataStructures.Enums.RunTypes.Light:
+                    Text += "Light Version";
+                    break;
+                default:
+                    Text += "Standard Version";
+                    break;
             }
         }
         public bool IsUpdaterRunning()
@@ -856,9 +872,55 @@ namespace ProgramName1GUI
             NavigationPaneControl1.SetControl(0, 0, Firstdayofweek);
 
         }
+        /// <summary>
+        /// Options 0, 1 and 2 show the week calendar, the client and project tree and the filters.
+        /// A day picked in the calendar option moves the week calendar to that day's week.
+        /// </summary>
+        private void NavigationPane_OptionControlChanged(int option, int control, ValueType value)
+        {
+            weekCalander.Visible = option == 0;
+            ClientProjectTaskCatTreeControl1.Visible = option == 1;
+            FilterControl1.Visible = option == 2;
+            if (option == 0 && control == 0)
+            {
+                weekCalander.ShowWeek((DateTime)value);
+            }
+        }
+        private void prememberHelpToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowHelp("");
+        }
+        private void workWithTheCalendarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowHelp("calendar");
+        }
+        private void useRemindMeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowHelp("remindme");
+        }
+        private void useWordExportPluginToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowHelp("word");
+        }
+        private void useOutlookImportPluginToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowHelp("outlook");
+        }
+        /// <summary>Opens the help page beside the program at the given section.</summary>
+        private void ShowHelp(string section)
+        {
+            System.Diagnostics.Process.Start(new Uri(System.IO.Path.Combine(Application.StartupPath, "Help.html")).AbsoluteUri + "#" + section);
+        }
 
         #endregion
         #region EventHandlers
+
+        /// <summary>Books the day's screenshot runs that match a filter, then shows them.</summary>
+        private void AutoAddTasks(ValueType day)
+        {
+            MainObject.RemindMeManager.AutoAddTasks(day);
+            TaskChanged();
+        }
 
 
 
