@@ -193,17 +193,19 @@ namespace CompanyName1.ProgramName1.Objects
         #endregion
 
         #region Running task
+        internal Func<DateTime> Clock = () => DateTime.Now;
+
         /// <summary>Stops a running task first, then remembers what runs from now on.</summary>
         public void StartTask(int projectId, int taskCategoryId)
         {
             StopCurrentRunningTask();
             RunningProjectId = projectId;
             RunningTaskCategoryId = taskCategoryId;
-            RunningStart = DateTime.Now;
+            RunningStart = Clock();
         }
         /// <summary>
-        /// Books the running span, at least one minute, as a task titled with its category's name.
-        /// A span that passes midnight ends at 24:00 of its first day.
+        /// Books the running span, to the minute, as a task titled with its category's name; a span
+        /// under a minute books nothing. A span that passes midnight ends at 24:00 of its first day.
         /// </summary>
         public void StopCurrentRunningTask()
         {
@@ -212,10 +214,10 @@ namespace CompanyName1.ProgramName1.Objects
                 return;
             }
             PrememberDateTime start = new PrememberDateTime(RunningStart.Value);
-            DateTime end = start.ToDateTime().AddMinutes(Math.Max(1, Math.Ceiling((DateTime.Now - start.ToDateTime()).TotalMinutes)));
+            PrememberDateTime end = new PrememberDateTime(Clock());
             RunningStart = null;
             Task task = new Task { ProjectId = RunningProjectId, TaskCategoryId = RunningTaskCategoryId, StartDateTime = start };
-            task.EndDateTime = end.Date == start.Date ? new PrememberDateTime(end) : new PrememberDateTime(start.Date, 24 * 60);
+            task.EndDateTime = end.Date == start.Date ? end : new PrememberDateTime(start.Date, 24 * 60);
             if (DoesTaskCategoryExists(task.ProjectId, task.TaskCategoryId))
             {
                 task.Title = GetTaskCategory(task.ProjectId, task.TaskCategoryId).Name;

@@ -18,7 +18,7 @@ namespace CompanyName1.ProgramName1.Objects.Controls
 
         public NavigationPaneControl()
         {
-            Calendar = new MonthCalendar { MaxSelectionCount = 1, Dock = DockStyle.Top };
+            Calendar = new MonthCalendar { MaxSelectionCount = 1 };
             Calendar.DateSelected += delegate (object sender, DateRangeEventArgs e)
             {
                 if (!Setting)
