@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Diagnostics;
 using System.Net;
 using System.Reflection;
 
@@ -34,7 +33,7 @@ namespace CompanyName1.ProgramName1.Objects
         /// <summary>Opens the server's download page.</summary>
         public void Update()
         {
-            Process.Start(DownloadUrl);
+            WindowsInteraction.OpenInBrowser(DownloadUrl);
         }
     }
 }

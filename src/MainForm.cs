@@ -909,7 +909,7 @@ namespace ProgramName1GUI
         /// <summary>Opens the help page beside the program at the given section.</summary>
         private void ShowHelp(string section)
         {
-            System.Diagnostics.Process.Start(new Uri(System.IO.Path.Combine(Application.StartupPath, "Help.html")).AbsoluteUri + "#" + section);
+            WindowsInteraction.OpenInBrowser(new Uri(System.IO.Path.Combine(Application.StartupPath, "Help.html")).AbsoluteUri + "#" + section);
         }
 
         #endregion

@@ -24,7 +24,7 @@ namespace CompanyName1.ProgramName1.Objects.Controls
 
         public FilterControl()
         {
-            FilterList = FormHelper.Place(this, new ListBox { Height = 250, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left }, 5, 5, 130);
+            FilterList = FormHelper.Place(this, new ListBox { BackColor = System.Drawing.SystemColors.Window, Height = 250, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left }, 5, 5, 130);
             NameBox = FormHelper.AddRow(this, 145, 5, "Name", new TextBox(), 180);
             TitleTextBox = FormHelper.AddRow(this, 145, 35, "Title contains", new TextBox(), 180);
             ProjectBox = FormHelper.AddRow(this, 145, 65, "Project", new ComboBox(), 180);
