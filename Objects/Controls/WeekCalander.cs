@@ -77,6 +77,10 @@ namespace CompanyName1.ProgramName1.Objects.Controls
             float x = HourColumn + (task.StartDateTime.Date - FirstDayOfWeek).Days * ColumnWidth;
             return RectangleF.FromLTRB(x + 2, Y(task.StartDateTime.MinuteOfDay), x + ColumnWidth - 2, Y(task.EndDateTime.MinuteOfDay));
         }
+        private DateTime DayAt(int x)
+        {
+            return FirstDayOfWeek.AddDays(Math.Min(6, (int)((x - HourColumn) / ColumnWidth)));
+        }
         private TaskList GetWeekTasks()
         {
             TaskList tasks = new TaskList();
@@ -124,7 +128,7 @@ namespace CompanyName1.ProgramName1.Objects.Controls
             {
                 return;
             }
-            DateTime day = FirstDayOfWeek.AddDays(Math.Min(6, (int)((e.X - HourColumn) / ColumnWidth)));
+            DateTime day = DayAt(e.X);
             SelectedTask = GetWeekTasks().Find(t => TaskRectangle(t).Contains(e.Location));
             Invalidate();
             if (e.Y >= TopBar + 16 && e.Y < TopBar + 32)
@@ -154,7 +158,7 @@ namespace CompanyName1.ProgramName1.Objects.Controls
                 return;
             }
             // A new task fills the clicked hour as far as its neighbours leave it free.
-            DateTime day = FirstDayOfWeek.AddDays(Math.Min(6, (int)((e.X - HourColumn) / ColumnWidth)));
+            DateTime day = DayAt(e.X);
             int minute = Configuration.Calander.MinHour * 60 + (int)((e.Y - TopBar - Header) / HourHeight * 60);
             PrememberDateTime clicked = new PrememberDateTime(day, minute);
             Task earlier = TM.GetNearestEalierTask(clicked), later = TM.GetNearestLaterTask(clicked);
