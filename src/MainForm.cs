@@ -758,12 +758,12 @@ namespace ProgramName1GUI
 
                 if (showform == true)
                 {
+                    MainObject.UpdateManager.Update();
                     diposableobject = MainObject;
                     if (diposableobject != null)
                     {
                         diposableobject.Dispose();
                     }
-                    MainObject.UpdateManager.Update();
                     MainObject = null;
                     UpdaterIsRunning = true;
                     Close();
