@@ -65,7 +65,7 @@ namespace ProgramName1GUI
             this.useOutlookImportPluginToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.activateFullVersionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.UpdatesoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.UpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.AboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
@@ -206,7 +206,7 @@ namespace ProgramName1GUI
             this.howToToolStripMenuItem,
             this.toolStripSeparator1,
             this.activateFullVersionToolStripMenuItem,
-            this.UpdatesoolStripMenuItem,
+            this.UpdatesToolStripMenuItem,
             this.toolStripSeparator2,
             this.AboutMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
@@ -272,12 +272,12 @@ namespace ProgramName1GUI
             this.activateFullVersionToolStripMenuItem.Text = "Activate Standard Version";
             this.activateFullVersionToolStripMenuItem.Click += new System.EventHandler(this.activateFullVersionToolStripMenuItem_Click);
             // 
-            // UpdatesoolStripMenuItem
+            // UpdatesToolStripMenuItem
             // 
-            this.UpdatesoolStripMenuItem.Name = "UpdatesoolStripMenuItem";
-            this.UpdatesoolStripMenuItem.Size = new System.Drawing.Size(210, 22);
-            this.UpdatesoolStripMenuItem.Text = "Check for updates";
-            this.UpdatesoolStripMenuItem.Click += new System.EventHandler(this.UpdatesoolStripMenuItem_Click);
+            this.UpdatesToolStripMenuItem.Name = "UpdatesToolStripMenuItem";
+            this.UpdatesToolStripMenuItem.Size = new System.Drawing.Size(210, 22);
+            this.UpdatesToolStripMenuItem.Text = "Check for updates";
+            this.UpdatesToolStripMenuItem.Click += new System.EventHandler(this.UpdatesToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -455,7 +455,7 @@ namespace ProgramName1GUI
         private System.Windows.Forms.ToolStripMenuItem generalToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem importPluginsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exportPluginsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem UpdatesoolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem UpdatesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem activateFullVersionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem howToToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem workWithTheCalendarToolStripMenuItem;

@@ -742,7 +742,7 @@ namespace ProgramName1GUI
             }
         }
 
-        private void UpdatesoolStripMenuItem_Click(object sender, EventArgs e)
+        private void UpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool defsupported = true;
             System.IDisposable diposableobject;
