@@ -160,7 +160,7 @@ namespace CompanyName1.ProgramName1.Objects
             return GetAllTasks().Find(t => t.StartDateTime.Date == dateTime.Date && t.StartDateTime.CompareTo(dateTime) >= 0);
         }
         /// <summary>The last task of the same day that ends at or before the given time.</summary>
-        public Task GetNearestEalierTask(PrememberDateTime dateTime)
+        public Task GetNearestEarlierTask(PrememberDateTime dateTime)
         {
             return GetAllTasks().FindLast(t => t.StartDateTime.Date == dateTime.Date && t.EndDateTime.CompareTo(dateTime) <= 0);
         }

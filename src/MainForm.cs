@@ -579,7 +579,7 @@ namespace ProgramName1GUI
                             if (MainObject.TM.IsvalidTask(task) == false)
                             {
                                 currenttask = MainObject.TM.GetNearestLaterTask(task.StartDateTime);
-                                previoustask = MainObject.TM.GetNearestEalierTask(task.StartDateTime);
+                                previoustask = MainObject.TM.GetNearestEarlierTask(task.StartDateTime);
                                 if (currenttask == null)
                                 {
                                     if (previoustask == null)

@@ -161,7 +161,7 @@ namespace CompanyName1.ProgramName1.Objects.Controls
             DateTime day = DayAt(e.X);
             int minute = Configuration.Calander.MinHour * 60 + (int)((e.Y - TopBar - Header) / HourHeight * 60);
             PrememberDateTime clicked = new PrememberDateTime(day, minute);
-            Task earlier = TM.GetNearestEalierTask(clicked), later = TM.GetNearestLaterTask(clicked);
+            Task earlier = TM.GetNearestEarlierTask(clicked), later = TM.GetNearestLaterTask(clicked);
             Task task = new Task();
             task.StartDateTime = new PrememberDateTime(day, Math.Max(minute / 60 * 60, earlier == null ? 0 : earlier.EndDateTime.MinuteOfDay));
             task.EndDateTime = new PrememberDateTime(day, Math.Min(minute / 60 * 60 + 60, later == null ? 24 * 60 : later.StartDateTime.MinuteOfDay));

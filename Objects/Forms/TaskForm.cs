@@ -62,7 +62,7 @@ namespace CompanyName1.ProgramName1.Objects.Forms
         /// </summary>
         public static TaskForm Create(Configuration configuration, Task task, TaskManager tm)
         {
-            Task earlier = tm.GetNearestEalierTask(task.StartDateTime);
+            Task earlier = tm.GetNearestEarlierTask(task.StartDateTime);
             Task later = tm.GetNearestLaterTask(task.id == 0 ? task.StartDateTime : task.EndDateTime);
             DateTime day = task.StartDateTime.Date;
             return new TaskForm(configuration.Timenotation, task, tm,
