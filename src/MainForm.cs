@@ -87,7 +87,6 @@ namespace ProgramName1GUI
 
         private void MainForm_Load(object sender,EventArgs e)
         {
-            bool supported = true;
             WindowsInteraction.SuspendDrawing(this);
             // The layout is stored under the key "Premember". MainForm_FormClosing saves with the
             // same key, so the two must match. Drawing is suspended around the load to avoid
@@ -132,7 +131,7 @@ namespace ProgramName1GUI
             // unless the user declines under AskMe. Starting the update clears MainObject and sets
             // UpdaterIsRunning. MainForm_Shown then closes the form, and FormClosing skips saving
             // the layout.
-            if ((MainObject.Configuration.Update.Preference != Objects.DataStructures.Enums.UpdatePreferences.NoUpdate) && MainObject.UpdateManager.IsUpdateAvailable() == supported)
+            if ((MainObject.Configuration.Update.Preference != Objects.DataStructures.Enums.UpdatePreferences.NoUpdate) && MainObject.UpdateManager.IsUpdateAvailable())
             {
                 if (MainObject.Configuration.Update.Preference == Objects.DataStructures.Enums.UpdatePreferences.AskMe)
                 {
@@ -142,7 +141,7 @@ namespace ProgramName1GUI
                     }
                 }
                 
-                if (showForm == supported)
+                if (showForm)
                 {
                     MainObject.UpdateManager.Update();
                     MainObject = null;
@@ -163,18 +162,16 @@ namespace ProgramName1GUI
         }
         private void MainForm_Resize(object sender, EventArgs e)
         {
-            bool @checked = true;
-
             // Minimizing sends the application to the tray. The main form and any open week or
             // month views are hidden, and TrayIcon_MouseDoubleClick restores them.
             if (WindowState == FormWindowState.Minimized)
             {
                 this.Hide();
-                if (MonthForm != null && MonthForm.Visible == @checked)
+                if (MonthForm != null && MonthForm.Visible)
                 {
                     MonthForm.Hide();
                 }
-                if (WeekForm != null && WeekForm.Visible == @checked)
+                if (WeekForm != null && WeekForm.Visible)
                 {
                     WeekForm.Hide();
                 }
@@ -216,14 +213,12 @@ namespace ProgramName1GUI
 
         private void InitializeTrayIconMenu()
         {
-            bool extracheck = true;
-
             int i = 1;
             DataStructures.TaskCategory cattask3 = null, catTask2 = null, cattask1 = null;
             // The menu is cleared first because this method is called again after the settings
             // change.
             TrayIconMenu.Items.Clear();
-            if (MainObject.Configuration.TrayIcon.Item1Used == extracheck && MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item1Project, MainObject.Configuration.TrayIcon.Item1CatTask) == extracheck)
+            if (MainObject.Configuration.TrayIcon.Item1Used && MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item1Project, MainObject.Configuration.TrayIcon.Item1CatTask))
             {
                 cattask1 = MainObject.TM.GetTaskCategory(MainObject.Configuration.TrayIcon.Item1Project,MainObject.Configuration.TrayIcon.Item1CatTask);
                 TrayIconMenu.Items.Add("Start : " + cattask1.Name, null, StartTask1_OnClick);
@@ -234,7 +229,7 @@ namespace ProgramName1GUI
                 TrayIconStopItem1MenuItem = i;
                 i = i + 2;
             }
-            if (MainObject.Configuration.TrayIcon.Item2Used == extracheck && MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item2Project, MainObject.Configuration.TrayIcon.Item2CatTask) == extracheck)
+            if (MainObject.Configuration.TrayIcon.Item2Used && MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item2Project, MainObject.Configuration.TrayIcon.Item2CatTask))
             {
                 catTask2 = MainObject.TM.GetTaskCategory(MainObject.Configuration.TrayIcon.Item2Project, MainObject.Configuration.TrayIcon.Item2CatTask);
                 TrayIconMenu.Items.Add("Start : " + catTask2.Name, null, StartTask2_OnClick);
@@ -244,7 +239,7 @@ namespace ProgramName1GUI
                 TrayIconStopItem2MenuItem = i;
                 i = i + 2;
             }
-            if (MainObject.Configuration.TrayIcon.Item3Used == extracheck && MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item3Project, MainObject.Configuration.TrayIcon.Item3CatTask) == extracheck)
+            if (MainObject.Configuration.TrayIcon.Item3Used && MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item3Project, MainObject.Configuration.TrayIcon.Item3CatTask))
             {
                 cattask3 = MainObject.TM.GetTaskCategory(MainObject.Configuration.TrayIcon.Item3Project,MainObject.Configuration.TrayIcon.Item3CatTask);
                 TrayIconMenu.Items.Add("Start : " + cattask3.Name, null, StartTask3_OnClick);
@@ -382,7 +377,6 @@ namespace ProgramName1GUI
         /// </summary>
         private void InitializeExportMenu()
         {
-            bool extracheck = true;
             int secondcounter;
             ToolStripMenuItem FileMenuitem;
              ToolStripMenuItem subitem;
@@ -397,7 +391,7 @@ namespace ProgramName1GUI
                 secondcounter = firstcounter + 100;
                 subitem.Name = secondcounter.ToString();
                 subitem.Click += new EventHandler(ExportMenuItem_Click);
-                if (pluginlist[firstcounter].IsConfigurationUsed() == extracheck)
+                if (pluginlist[firstcounter].IsConfigurationUsed())
                 {
                     FileMenuitem = MainmenuStrip.Items[4] as ToolStripMenuItem;
                     subitem = FileMenuitem.DropDownItems[1] as ToolStripMenuItem;
@@ -457,12 +451,11 @@ namespace ProgramName1GUI
         /// </summary>
         private void CalendarDataChanged(DataStructures.TaskList tasklist)
         {
-            bool extracheck = true;
-            if (WeekForm != null && WeekForm.Visible == extracheck)
+            if (WeekForm != null && WeekForm.Visible)
             {
                 WeekForm.UpdateData(null, tasklist);
             }
-            if (MonthForm != null && MonthForm.Visible == extracheck)
+            if (MonthForm != null && MonthForm.Visible)
 
             {
                 MonthForm.UpdateData(null, tasklist);
@@ -479,7 +472,6 @@ namespace ProgramName1GUI
         }
         private void ImportMenuItem_Click(object sender, EventArgs e)
         {
-            bool supported = true;
             DataStructures.Task task, currenttask;
             TaskForm taskform;
             DataStructures.Task previoustask, nexttask;
@@ -569,7 +561,7 @@ namespace ProgramName1GUI
 
                             }
                         }
-                        if (addtask == supported)
+                        if (addtask)
                         {
                             // A task the task manager rejects is opened in TaskForm for
                             // correction. The form's allowed range is bounded by the end of the
@@ -615,7 +607,7 @@ namespace ProgramName1GUI
                             }
                         }
 
-                        if (addtask == supported)
+                        if (addtask)
                         {
                             MainObject.TM.AddTask(task);
                         }
@@ -670,9 +662,6 @@ namespace ProgramName1GUI
         }
         private void generalToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool extracheck = true;
-
-            
             ConfigurationForm conf = null;
             conf = new ConfigurationForm(RunTypeManager, MainObject.Configuration,MainObject.ServiceConfiguration,MainObject.RemindMeManager.GetScreenShotFilters(), MainObject.TM, MainObject.RemindMeManager,MainObject.Text);
             // The running task is stopped before the settings dialog opens, so that the tray and
@@ -706,11 +695,11 @@ namespace ProgramName1GUI
                 weekCalander.Refresh();
             }
             // Visible views get the project list again even when the dialog was cancelled.
-            if (WeekForm != null && WeekForm.Visible == extracheck)
+            if (WeekForm != null && WeekForm.Visible)
             {
                 WeekForm.UpdateData(MainObject.TM.GetAllProjects(), null);
             }
-            if (MonthForm != null && MonthForm.Visible == extracheck)
+            if (MonthForm != null && MonthForm.Visible)
 
             {
                 MonthForm.UpdateData(MainObject.TM.GetAllProjects(), null);
@@ -735,8 +724,7 @@ namespace ProgramName1GUI
         /// </summary>
         private void MainForm_Shown(object sender, EventArgs e)
         {
-            bool supported = true;
-            if (UpdaterIsRunning == supported)
+            if (UpdaterIsRunning)
             {
                 Close();
             }
@@ -744,12 +732,11 @@ namespace ProgramName1GUI
 
         private void UpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool defsupported = true;
             System.IDisposable diposableobject;
             bool showform = true;
             // This is the manual update check. It always asks the user, whatever the configured
             // update preference.
-            if (MainObject.UpdateManager.IsUpdateAvailable() == defsupported)
+            if (MainObject.UpdateManager.IsUpdateAvailable())
             {
                 if (MessageBox.Show("There is a new version of this program available do you want to update the program ?", "Update", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
@@ -930,14 +917,12 @@ namespace ProgramName1GUI
         /// </summary>
         private void TaskChanged()
         {
-            bool extracheck = true;
-            
             weekCalander.Refresh();
-            if (WeekForm != null && WeekForm.Visible == extracheck)
+            if (WeekForm != null && WeekForm.Visible)
             {
                 WeekForm.UpdateData(null, MainObject.TM.GetAllTasks());
             }
-            if (MonthForm != null && MonthForm.Visible == extracheck)
+            if (MonthForm != null && MonthForm.Visible)
             
             {
                 MonthForm.UpdateData(null, MainObject.TM.GetAllTasks());
@@ -949,13 +934,11 @@ namespace ProgramName1GUI
         /// </summary>
         private void ClientorProjectorTaskChanged()
         {
-            bool @checked = true;
-            
-            if (WeekForm != null && WeekForm.Visible == @checked)
+            if (WeekForm != null && WeekForm.Visible)
             {
                 WeekForm.UpdateData(MainObject.TM.GetAllProjects(), null);
             }
-            if (MonthForm != null && MonthForm.Visible == @checked)
+            if (MonthForm != null && MonthForm.Visible)
             {
                 MonthForm.UpdateData(MainObject.TM.GetAllProjects(), null);
             }
