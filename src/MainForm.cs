@@ -334,81 +334,59 @@ namespace ProgramName1GUI
 
         #region ImportExportMenuMethods
         /// <summary>
-        /// Adds one entry under the Import menu (MainmenuStrip.Items[1]) for each import plugin.
-        /// The index 1 depends on the menu order set in the designer: File, Import, Export, View,
-        /// Configuration, Help.
+        /// Adds one entry under the Import menu for each import plugin.
         /// </summary>
         private void InitializeImportMenu()
         {
             int i;
             Objects.Plugin.ImportPluginBaseList pluginlist = null;
-            ToolStripMenuItem FileMenuitem, hackformenuitem, normalformenuitem;
-            ToolStripMenuItem firstmenuitem = null; ;
-            normalformenuitem = null;
-            hackformenuitem = null;
-            FileMenuitem = null;
-            bool hackeduser = false;
-
+            ToolStripItem pluginmenuitem;
+            bool configurationused = false;
 
             pluginlist = MainObject.ImportPluginManager.GetPlugins();
 
             for (i = 0; i < pluginlist.Count; i++)
             {
-                firstmenuitem = MainmenuStrip.Items[1] as ToolStripMenuItem;
-                normalformenuitem = firstmenuitem.DropDownItems.Add(pluginlist[i].DisplayTitle()) as ToolStripMenuItem;
-                normalformenuitem.Name = i.ToString();
-                normalformenuitem.Click += new EventHandler(ImportMenuItem_Click);
+                pluginmenuitem = ImportMenuItem.DropDownItems.Add(pluginlist[i].DisplayTitle());
+                pluginmenuitem.Name = i.ToString();
+                pluginmenuitem.Click += new EventHandler(ImportMenuItem_Click);
             }
-            if (hackeduser != true)
+            if (configurationused != true)
             {
-                // Items[4] is the Configuration menu, and its first drop-down entry is Import
-                // Plugins. That entry is hidden here whenever the flag stays false, which the
-                // shown code always leaves it.
-                FileMenuitem = MainmenuStrip.Items[4] as ToolStripMenuItem;
-                hackformenuitem = FileMenuitem.DropDownItems[0] as ToolStripMenuItem;
-                hackformenuitem.Visible = false;
+                // Import plugins have no configuration, so the flag stays false and
+                // Configuration > Import Plugins is always hidden.
+                importPluginsToolStripMenuItem.Visible = false;
             }
 
         }
         /// <summary>
-        /// Adds one entry under Export (Items[2]) for each export plugin. A plugin that has
-        /// configuration also gets an entry under Configuration &gt; Export Plugins (drop-down
-        /// index 1).
+        /// Adds one entry under Export for each export plugin. A plugin that has configuration
+        /// also gets an entry under Configuration &gt; Export Plugins.
         /// </summary>
         private void InitializeExportMenu()
         {
-            int secondcounter;
-            ToolStripMenuItem FileMenuitem;
-             ToolStripMenuItem subitem;
+            ToolStripItem subitem;
             Objects.Plugin.ExportPluginBaseList pluginlist = null;
-            subitem = null; FileMenuitem = null;
-            bool hackeduser = false;
+            bool configurationused = false;
             pluginlist = MainObject.ExportPluginManager.GetPlugins();
-            for (int firstcounter = 0; firstcounter < pluginlist.Count; firstcounter++)
+            for (int i = 0; i < pluginlist.Count; i++)
             {
-                FileMenuitem = MainmenuStrip.Items[2] as ToolStripMenuItem;
-                subitem = FileMenuitem.DropDownItems.Add(pluginlist[firstcounter].DisplayTitle()) as ToolStripMenuItem;
-                secondcounter = firstcounter + 100;
-                subitem.Name = secondcounter.ToString();
+                subitem = ExportMenuItem.DropDownItems.Add(pluginlist[i].DisplayTitle());
+                subitem.Name = (i + 100).ToString();
                 subitem.Click += new EventHandler(ExportMenuItem_Click);
-                if (pluginlist[firstcounter].IsConfigurationUsed())
+                if (pluginlist[i].IsConfigurationUsed())
                 {
-                    FileMenuitem = MainmenuStrip.Items[4] as ToolStripMenuItem;
-                    subitem = FileMenuitem.DropDownItems[1] as ToolStripMenuItem;
-                    subitem = subitem.DropDownItems.Add(pluginlist[firstcounter].DisplayTitle()) as ToolStripMenuItem;
-                    secondcounter = firstcounter + 300;
-                    subitem.Name = secondcounter.ToString();
+                    subitem = exportPluginsToolStripMenuItem.DropDownItems.Add(pluginlist[i].DisplayTitle());
+                    subitem.Name = (i + 300).ToString();
                     subitem.Click += new EventHandler(ExportConfigurationMenuItem_Click);
-                    hackeduser = true;
+                    configurationused = true;
                 }
             }
             // When no plugin has configuration, the Export Plugins entry is hidden so that it does
             // not appear empty.
-            if (hackeduser == false)
+            if (configurationused == false)
             {
-                FileMenuitem = MainmenuStrip.Items[4] as ToolStripMenuItem;
-                subitem = FileMenuitem.DropDownItems[1] as ToolStripMenuItem;
-                subitem.Visible = false;
+                exportPluginsToolStripMenuItem.Visible = false;
             }
 
         }
@@ -472,31 +450,14 @@ namespace ProgramName1GUI
         }
         private void ImportMenuItem_Click(object sender, EventArgs e)
         {
-            DataStructures.Task task, currenttask;
+            DataStructures.Task task, nexttask, previoustask;
             TaskForm taskform;
-            DataStructures.Task previoustask, nexttask;
             DataStructures.TaskList tasklist;
             int i;
             bool addtask;
-            DataStructures.Task oldtask;
             string oldtitle, oldstartdatetime, message;
-            ToolStripMenuItem toolstripmenuitem = null;
-            message = null;
-            System.Exception e10;
-            string caption = null;
-            oldstartdatetime = null;
-            oldtitle = null;
-            tasklist = null;
-            task = null;
-            oldtask = null;
-            previoustask = null;
-            taskform = null;
-            e10 = null;
-            addtask = true;
-
-            toolstripmenuitem = sender as ToolStripMenuItem;
-            message = "";
-            caption = "Task position occupied";
+            ToolStripMenuItem toolstripmenuitem = sender as ToolStripMenuItem;
+            string caption = "Task position occupied";
             oldtitle = "";
             oldstartdatetime = "";
             try
@@ -570,9 +531,9 @@ namespace ProgramName1GUI
                             // is used in its place.
                             if (MainObject.TM.IsvalidTask(task) == false)
                             {
-                                currenttask = MainObject.TM.GetNearestLaterTask(task.StartDateTime);
+                                nexttask = MainObject.TM.GetNearestLaterTask(task.StartDateTime);
                                 previoustask = MainObject.TM.GetNearestEarlierTask(task.StartDateTime);
-                                if (currenttask == null)
+                                if (nexttask == null)
                                 {
                                     if (previoustask == null)
                                     {
@@ -586,12 +547,12 @@ namespace ProgramName1GUI
                                 }
                                 else if (previoustask == null)
                                 {
-                                    taskform = new TaskForm(MainObject.Configuration.Timenotation,task, MainObject.TM, new DataStructures.PrememberDateTime(2008, 1, 1, MainObject.Configuration.Calander.MinHour, 0), currenttask.StartDateTime);
+                                    taskform = new TaskForm(MainObject.Configuration.Timenotation,task, MainObject.TM, new DataStructures.PrememberDateTime(2008, 1, 1, MainObject.Configuration.Calander.MinHour, 0), nexttask.StartDateTime);
 
                                 }
                                 else
                                 {
-                                    taskform = new TaskForm(MainObject.Configuration.Timenotation,task, MainObject.TM, previoustask.EndDateTime, currenttask.StartDateTime);
+                                    taskform = new TaskForm(MainObject.Configuration.Timenotation,task, MainObject.TM, previoustask.EndDateTime, nexttask.StartDateTime);
                                 }
                                 // Cancelling the TaskForm drops the task. OK keeps the edits the
                                 // form made to the task, which is then added below.
@@ -620,43 +581,38 @@ namespace ProgramName1GUI
             }
             catch (Exception ex)
             {
-                e10 = ex;
-                MessageBox.Show(e10.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
         private void ExportMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem toolstripmenuitem = null; System.Exception ex = null;
+            ToolStripMenuItem toolstripmenuitem = sender as ToolStripMenuItem;
             try
             {
-                toolstripmenuitem = sender as ToolStripMenuItem;
                 // Export item names are the plugin index plus 100, so "102" maps back to plugin 2.
                 // The date notation is always passed as EU, whatever the configuration says.
                 MainObject.ExportPluginManager.GetPlugin(Convert.ToInt32(toolstripmenuitem.Name) - 100).Set(MainObject.TM.GetAllClients(), MainObject.TM.GetAllProjects(), MainObject.TM.GetAllTasks(), MainObject.Configuration.Timenotation, DataStructures.Enums.DateNotation.EU);
                 MainObject.ExportPluginManager.GetPlugin(Convert.ToInt32(toolstripmenuitem.Name) - 100).ExportTasks();
 
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ex = e2;
                 MessageBox.Show(ex.ToString());
 
             }
         }
         private void ExportConfigurationMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem toolstripmenuitem = null; Exception ex = null;
+            ToolStripMenuItem toolstripmenuitem = sender as ToolStripMenuItem;
             try
             {
-                toolstripmenuitem = sender as ToolStripMenuItem;
                 // Export configuration item names are the plugin index plus 300, so "302" maps
                 // back to plugin 2.
                 MainObject.ExportPluginManager.GetPlugin(Convert.ToInt32(toolstripmenuitem.Name) - 300).Set(MainObject.TM.GetAllClients(), MainObject.TM.GetAllProjects(),MainObject.TM.GetAllTasks(), MainObject.Configuration.Timenotation, DataStructures.Enums.DateNotation.EU);
                 MainObject.ExportPluginManager.GetPlugin(Convert.ToInt32(toolstripmenuitem.Name) - 300).ShowConfiguration();
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                ex = e2;
                 MessageBox.Show(ex.ToString());
             }
         }
