@@ -214,7 +214,7 @@ namespace ProgramName1GUI
         private void InitializeTrayIconMenu()
         {
             int i = 1;
-            DataStructures.TaskCategory cattask3 = null, catTask2 = null, cattask1 = null;
+            DataStructures.TaskCategory cattask3 = null, cattask2 = null, cattask1 = null;
             // The menu is cleared first because this method is called again after the settings
             // change.
             TrayIconMenu.Items.Clear();
@@ -231,9 +231,9 @@ namespace ProgramName1GUI
             }
             if (MainObject.Configuration.TrayIcon.Item2Used && MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item2Project, MainObject.Configuration.TrayIcon.Item2CatTask))
             {
-                catTask2 = MainObject.TM.GetTaskCategory(MainObject.Configuration.TrayIcon.Item2Project, MainObject.Configuration.TrayIcon.Item2CatTask);
-                TrayIconMenu.Items.Add("Start : " + catTask2.Name, null, StartTask2_OnClick);
-                TrayIconMenu.Items.Add("Stop  : " + catTask2.Name, null, StopTask_OnClick);
+                cattask2 = MainObject.TM.GetTaskCategory(MainObject.Configuration.TrayIcon.Item2Project, MainObject.Configuration.TrayIcon.Item2CatTask);
+                TrayIconMenu.Items.Add("Start : " + cattask2.Name, null, StartTask2_OnClick);
+                TrayIconMenu.Items.Add("Stop  : " + cattask2.Name, null, StopTask_OnClick);
                 TrayIconMenu.Items[i].Visible = false;
                 TrayIconStartItem2MenuItem = i - 1;
                 TrayIconStopItem2MenuItem = i;
@@ -441,8 +441,7 @@ namespace ProgramName1GUI
         }
         private void AboutMenuItem_Click(object sender, EventArgs e)
         {
-            AboutForm abf = null;
-            abf = new AboutForm(MainObject.UpdateManager.GetMainProgramVersion());
+            AboutForm abf = new AboutForm(MainObject.UpdateManager.GetMainProgramVersion());
             abf.ShowDialog();
         }
         private void ViewMenuItem_Click(object sender, EventArgs e)
@@ -618,8 +617,7 @@ namespace ProgramName1GUI
         }
         private void generalToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ConfigurationForm conf = null;
-            conf = new ConfigurationForm(RunTypeManager, MainObject.Configuration,MainObject.ServiceConfiguration,MainObject.RemindMeManager.GetScreenShotFilters(), MainObject.TM, MainObject.RemindMeManager,MainObject.Text);
+            ConfigurationForm conf = new ConfigurationForm(RunTypeManager, MainObject.Configuration,MainObject.ServiceConfiguration,MainObject.RemindMeManager.GetScreenShotFilters(), MainObject.TM, MainObject.RemindMeManager,MainObject.Text);
             // The running task is stopped before the settings dialog opens, so that the tray and
             // project changes made there do not apply to a task that is still running.
             MainObject.TM.StopCurrentRunningTask();
@@ -688,7 +686,6 @@ namespace ProgramName1GUI
 
         private void UpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.IDisposable diposableobject;
             bool showform = true;
             // This is the manual update check. It always asks the user, whatever the configured
             // update preference.
@@ -702,11 +699,7 @@ namespace ProgramName1GUI
                 if (showform == true)
                 {
                     MainObject.UpdateManager.Update();
-                    diposableobject = MainObject;
-                    if (diposableobject != null)
-                    {
-                        diposableobject.Dispose();
-                    }
+                    MainObject.Dispose();
                     MainObject = null;
                     UpdaterIsRunning = true;
                     Close();
@@ -720,8 +713,7 @@ namespace ProgramName1GUI
 
         private void activateFullVersionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ActivateFullForm activatefullform = null;
-            activatefullform = new ActivateFullForm(RunTypeManager);
+            ActivateFullForm activatefullform = new ActivateFullForm(RunTypeManager);
             if (activatefullform.ShowDialog() == DialogResult.OK)
             {
                 activateFullVersionToolStripMenuItem.Visible = false;
@@ -768,8 +760,7 @@ namespace ProgramName1GUI
         /// </summary>
         private void classicToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OverviewForm overform = null;
-            overform = new OverviewForm(MainObject.TM);
+            OverviewForm overform = new OverviewForm(MainObject.TM);
             overform.ShowDialog();
         }
 
